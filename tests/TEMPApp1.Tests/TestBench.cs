@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Threading;
+using TEMPApp1;
+using Xunit;
+
+// FileIO's cache, TEMPer.txt and the stand-in's device file are shared by every test.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TEMPApp1.Tests
+{
+    /// <summary>
+    /// The files beside the program that the tests set up: the settings and the stand-in
+    /// thermometer's device file.
+    /// </summary>
+    static class TestBench
+    {
+        internal static readonly string sSettings = AppDomain.CurrentDomain.BaseDirectory + "TEMPer.txt";
+        private static readonly string sDevice = AppDomain.CurrentDomain.BaseDirectory + "TEMPer-device.txt";
+
+        internal static void Plug(string sTemp) { File.WriteAllText(sDevice, sTemp); }
+        internal static void Unplug() { File.Delete(sDevice); }
+
+        /// <summary>
+        /// Writes TEMPer.txt anew from the default text with the given key, value pairs.
+        /// </summary>
+        internal static void Settings(params string[] strKeyValue)
+        {
+            File.Delete(sSettings);
+            string strBuff = FileIO.FileIOR(1, Form1.strDefault);
+            for (int i = 0; i < strKeyValue.Length; i += 2)
+                strBuff = FileIO.FileIOR3(strBuff, strKeyValue[i], strKeyValue[i + 1]);
+            FileIO.FileIOR(2, strBuff);
+        }
+
+        /// <summary>
+        /// Starts the main window as the program does, on settings made by Settings.
+        /// </summary>
+        internal static Form1 StartForm1(params string[] strKeyValue)
+        {
+            Settings(strKeyValue);
+            var form = new Form1();
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// Calls the window's timer until a reading is shown: the stand-in starts the thermometer
+        /// on its own thread within about half a second.
+        /// </summary>
+        internal static void Tick(Form1 form)
+        {
+            Assert.True(WaitFor(() =>
+            {
+                form.timer1_Tick(null, EventArgs.Empty);
+                return form.labelTemp.Text != "No reading";
+            }));
+        }
+
+        internal static bool WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                if (done())
+                    return true;
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+    }
+}
