@@ -32,6 +32,8 @@ namespace TEMPApp1
             this.labelTemp = new System.Windows.Forms.Label();
             this.labelMax = new System.Windows.Forms.Label();
             this.labelMin = new System.Windows.Forms.Label();
+            this.labelAlert = new System.Windows.Forms.Label();
+            this.labelMail = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
@@ -61,6 +63,23 @@ namespace TEMPApp1
             this.labelMin.Size = new System.Drawing.Size(50, 13);
             this.labelMin.TabIndex = 2;
             // 
+            // labelAlert
+            // 
+            this.labelAlert.AutoSize = true;
+            this.labelAlert.ForeColor = System.Drawing.Color.Red;
+            this.labelAlert.Location = new System.Drawing.Point(14, 100);
+            this.labelAlert.Name = "labelAlert";
+            this.labelAlert.Size = new System.Drawing.Size(0, 13);
+            this.labelAlert.TabIndex = 3;
+            // 
+            // labelMail
+            // 
+            this.labelMail.AutoSize = true;
+            this.labelMail.Location = new System.Drawing.Point(14, 135);
+            this.labelMail.Name = "labelMail";
+            this.labelMail.Size = new System.Drawing.Size(0, 13);
+            this.labelMail.TabIndex = 4;
+            // 
             // timer1
             // 
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
@@ -73,6 +92,8 @@ namespace TEMPApp1
             this.Controls.Add(this.labelTemp);
             this.Controls.Add(this.labelMax);
             this.Controls.Add(this.labelMin);
+            this.Controls.Add(this.labelAlert);
+            this.Controls.Add(this.labelMail);
             this.Name = "Form1";
             this.Text = "TEMPer";
             this.Load += new System.EventHandler(this.Form1_Load);
@@ -86,6 +107,8 @@ namespace TEMPApp1
         internal System.Windows.Forms.Label labelTemp;
         internal System.Windows.Forms.Label labelMax;
         internal System.Windows.Forms.Label labelMin;
+        internal System.Windows.Forms.Label labelAlert;
+        internal System.Windows.Forms.Label labelMail;
         private System.Windows.Forms.Timer timer1;
     }
 }

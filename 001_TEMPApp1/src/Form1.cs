@@ -1,4 +1,8 @@
 using System;
+using System.Net;
+using System.Net.Mail;
+using System.Net.Mime;
+using System.Text;
 using System.Windows.Forms;
 using TempErLibrary;
 
@@ -40,6 +44,9 @@ namespace TEMPApp1
         private string strBuff;
         private TemperClass temper;
         private DateTime dtStart;
+        // Set by the reading that first goes beyond a limit and cleared by one within the limits,
+        // so that one mail goes out each time the temperature leaves them.
+        private bool bAlert;
 
         public Form1()
         {
@@ -96,6 +103,77 @@ namespace TEMPApp1
             Record("MaxTemp", "MaxTime", dTemp, 1);
             Record("MinTemp", "MinTime", dTemp, -1);
             ShowMaxMin();
+            Alert(dTemp);
+        }
+
+        /// <summary>
+        /// Shows upmess above up and lowmess below low, and mails it when the reading has just gone
+        /// beyond the limit. A limit left empty is not checked.
+        /// </summary>
+        private void Alert(double dTemp)
+        {
+            string strUp = FileIO.FileIOR2(strBuff, "up");
+            string strLow = FileIO.FileIOR2(strBuff, "low");
+            string strMess = "";
+            string strSubject = "";
+
+            if (strUp != "" && dTemp > double.Parse(strUp))
+            {
+                strMess = FileIO.FileIOR2(strBuff, "upmess");
+                strSubject = "TEMPer: above the upper limit";
+            }
+            else if (strLow != "" && dTemp < double.Parse(strLow))
+            {
+                strMess = FileIO.FileIOR2(strBuff, "lowmess");
+                strSubject = "TEMPer: below the lower limit";
+            }
+            labelAlert.Text = strMess;
+
+            if (strSubject == "")
+                bAlert = false;
+            else if (!bAlert)
+            {
+                bAlert = true;
+                SendMail(strSubject, strMess + "\r\n" + dTemp.ToString("0.0") + " °C\r\n" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+            }
+        }
+
+        /// <summary>
+        /// Sends one mail through SMTPdomain:SMTPport, from Mailaddr1 to each of Mailaddr1-4 that is
+        /// set, logging in when SMTPuser is set. No address set: no mail. A failed send is shown in
+        /// the window and the readings go on.
+        /// </summary>
+        private void SendMail(string strSubject, string strBody)
+        {
+            string strUser = FileIO.FileIOR2(strBuff, "SMTPuser");
+
+            try
+            {
+                using (var mail = new MailMessage())
+                using (var smtp = new SmtpClient(FileIO.FileIOR2(strBuff, "SMTPdomain"), int.Parse(FileIO.FileIOR2(strBuff, "SMTPport"))))
+                {
+                    for (int i = 1; i <= 4; i++)
+                        if (FileIO.FileIOR2(strBuff, "Mailaddr" + i) != "")
+                            mail.To.Add(FileIO.FileIOR2(strBuff, "Mailaddr" + i));
+                    if (mail.To.Count == 0)
+                        return;
+                    mail.From = new MailAddress(FileIO.FileIOR2(strBuff, "Mailaddr1"));
+                    mail.Subject = strSubject;
+                    mail.SubjectEncoding = Encoding.UTF8;
+                    // UTF-8 in quoted-printable, which keeps the message readable in the raw mail.
+                    var view = AlternateView.CreateAlternateViewFromString(strBody, Encoding.UTF8, "text/plain");
+                    view.TransferEncoding = TransferEncoding.QuotedPrintable;
+                    mail.AlternateViews.Add(view);
+                    if (strUser != "")
+                        smtp.Credentials = new NetworkCredential(strUser, FileIO.FileIOR2(strBuff, "SMTPpass"));
+                    smtp.Send(mail);
+                }
+                labelMail.Text = "Mail sent: " + strSubject;
+            }
+            catch (Exception ex)
+            {
+                labelMail.Text = "Mail failed: " + ex.GetBaseException().Message;
+            }
         }
 
         /// <summary>
