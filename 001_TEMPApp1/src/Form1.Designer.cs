@@ -34,6 +34,7 @@ namespace TEMPApp1
             this.labelMin = new System.Windows.Forms.Label();
             this.labelAlert = new System.Windows.Forms.Label();
             this.labelMail = new System.Windows.Forms.Label();
+            this.buttonSettings = new System.Windows.Forms.Button();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
@@ -80,6 +81,15 @@ namespace TEMPApp1
             this.labelMail.Size = new System.Drawing.Size(0, 13);
             this.labelMail.TabIndex = 4;
             // 
+            // buttonSettings
+            // 
+            this.buttonSettings.Location = new System.Drawing.Point(297, 12);
+            this.buttonSettings.Name = "buttonSettings";
+            this.buttonSettings.Size = new System.Drawing.Size(75, 23);
+            this.buttonSettings.TabIndex = 5;
+            this.buttonSettings.Text = "Settings";
+            this.buttonSettings.Click += new System.EventHandler(this.buttonSettings_Click);
+            // 
             // timer1
             // 
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
@@ -94,6 +104,7 @@ namespace TEMPApp1
             this.Controls.Add(this.labelMin);
             this.Controls.Add(this.labelAlert);
             this.Controls.Add(this.labelMail);
+            this.Controls.Add(this.buttonSettings);
             this.Name = "Form1";
             this.Text = "TEMPer";
             this.Load += new System.EventHandler(this.Form1_Load);
@@ -109,6 +120,7 @@ namespace TEMPApp1
         internal System.Windows.Forms.Label labelMin;
         internal System.Windows.Forms.Label labelAlert;
         internal System.Windows.Forms.Label labelMail;
+        internal System.Windows.Forms.Button buttonSettings;
         private System.Windows.Forms.Timer timer1;
     }
 }

@@ -193,6 +193,22 @@ namespace TEMPApp1
             }
         }
 
+        /// <summary>
+        /// Opens the settings screen. After a save the settings are read again, and the new values
+        /// count from the next reading on.
+        /// </summary>
+        private void buttonSettings_Click(object sender, EventArgs e)
+        {
+            using (var form2 = new Form2())
+            {
+                if (form2.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            strBuff = FileIO.FileIOR(1, strDefault);
+            if (timer1.Enabled)
+                SetInterval();
+        }
+
         private void ShowMaxMin()
         {
             labelMax.Text = "Highest: " + FileIO.FileIOR2(strBuff, "MaxTemp") + " °C  " + FileIO.FileIOR2(strBuff, "MaxTime");

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using TEMPApp1;
 using Xunit;
 
@@ -55,6 +57,28 @@ namespace TEMPApp1.Tests
                 form.timer1_Tick(null, EventArgs.Empty);
                 return form.labelTemp.Text != "No reading";
             }));
+        }
+
+        /// <summary>
+        /// Clicks Settings on the main window and, once the dialog is shown, hands it to use, which
+        /// ends by closing it. Assertions belong after the call: use runs in the dialog's loop.
+        /// </summary>
+        internal static void OpenSettings(Form1 form, Action<Form2> use)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var form2 = Application.OpenForms.OfType<Form2>().FirstOrDefault();
+                    if (form2 != null)
+                    {
+                        timer.Stop();
+                        use(form2);
+                    }
+                };
+                timer.Start();
+                form.buttonSettings.PerformClick();
+            }
         }
 
         internal static bool WaitFor(Func<bool> done)
