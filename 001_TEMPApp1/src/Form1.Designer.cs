@@ -121,6 +121,6 @@ namespace TEMPApp1
         internal System.Windows.Forms.Label labelAlert;
         internal System.Windows.Forms.Label labelMail;
         internal System.Windows.Forms.Button buttonSettings;
-        private System.Windows.Forms.Timer timer1;
+        internal System.Windows.Forms.Timer timer1;
     }
 }

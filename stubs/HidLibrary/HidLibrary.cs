@@ -126,10 +126,10 @@ namespace HidLibrary
         public void ReadReport(Action<HidReport> callback)
         {
             double dTemp;
-            var report = new HidReport { Data = new byte[8], ReadStatus = HidDeviceData.ReadStatus.Success };
 
             if (!IsOpen || !IsPlugged)
                 return;
+            var report = new HidReport { Data = new byte[8], ReadStatus = HidDeviceData.ReadStatus.Success };
             if (command.Length > 2 && command[1] == 0x80 && command[2] == 0x33)
             {
                 if (!double.TryParse(File.ReadAllText(sDeviceFile), NumberStyles.Float, CultureInfo.InvariantCulture, out dTemp))

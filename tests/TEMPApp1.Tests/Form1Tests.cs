@@ -26,6 +26,16 @@ namespace TEMPApp1.Tests
         }
 
         [Fact]
+        public void ReadsEveryInterval1UntilMinafterThenEveryInterval2()
+        {
+            TestBench.Plug("23.5");
+            using (var form = TestBench.StartForm1("interval1", "3"))
+                Assert.Equal(3000, form.timer1.Interval);
+            using (var form = TestBench.StartForm1("minafter", "0", "interval2", "7"))
+                Assert.Equal(7000, form.timer1.Interval);
+        }
+
+        [Fact]
         public void SaysSoWhenNoThermometerIsFound()
         {
             TestBench.Unplug();
