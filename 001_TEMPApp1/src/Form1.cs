@@ -153,8 +153,11 @@ namespace TEMPApp1
                 using (var smtp = new SmtpClient(FileIO.FileIOR2(strBuff, "SMTPdomain"), int.Parse(FileIO.FileIOR2(strBuff, "SMTPport"))))
                 {
                     for (int i = 1; i <= 4; i++)
-                        if (FileIO.FileIOR2(strBuff, "Mailaddr" + i) != "")
-                            mail.To.Add(FileIO.FileIOR2(strBuff, "Mailaddr" + i));
+                    {
+                        string strAddr = FileIO.FileIOR2(strBuff, "Mailaddr" + i);
+                        if (strAddr != "")
+                            mail.To.Add(strAddr);
+                    }
                     if (mail.To.Count == 0)
                         return;
                     mail.From = new MailAddress(FileIO.FileIOR2(strBuff, "Mailaddr1"));
