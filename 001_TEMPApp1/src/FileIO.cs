@@ -101,7 +101,7 @@ namespace TEMPApp1
                 // content.
                 StreamWriter sw = new StreamWriter(sFilePath);
                 sBuff = strWkbuff.Replace("\r\n", "|%");
-                sBuff = strWkbuff.Replace("|%|%", "");
+                sBuff = sBuff.Replace("|%|%", "");
                 // WriteLine adds one CRLF at the end. On the next read it turns into a trailing
                 // "|%".
                 sw.WriteLine(sBuff);

@@ -128,7 +128,7 @@ namespace TempErLibrary
         public double StartTemperatureReading()
         {
 
-            if (Bulk.IsOpen && IsInitialised)
+            if (Bulk != null && Bulk.IsOpen && IsInitialised)
             {
 
                 HidReport report3 = Bulk.CreateReport();
@@ -145,8 +145,8 @@ namespace TempErLibrary
             }
             else
             {
-                // -100 marks "no reading" whenever the bulk interface is closed or the start-up
-                // sequence has not finished.
+                // -100 marks "no reading" whenever the bulk interface is missing or closed, or the
+                // start-up sequence has not finished.
                 deg = -100;
                 return deg;
             }
@@ -156,10 +156,10 @@ namespace TempErLibrary
         {
             if (IsInitialised)
             {
-                // Bytes 2 and 3 form a big-endian 16-bit value; 125/32000 equals 1/256. For
+                // Bytes 2 and 3 form a big-endian signed 16-bit value; 125/32000 equals 1/256. For
                 // example, 0x17 and 0x80 give 6016, which is 23.5, and with the default offset the
-                // result is 21.8 °C.
-                int data = (report.Data[3] & 0xFF) + (report.Data[2] << 8);
+                // result is 21.8 °C. 0xFB and 0x00 give -1280, which is -5.
+                int data = (short)((report.Data[3] & 0xFF) + (report.Data[2] << 8));
                 double tempC = Calibration_Scale * (data * (125.0 / 32000.0)) + Calibration_Offset;
                 deg = tempC;
             }
