@@ -4,7 +4,6 @@ namespace TempErLibrary
     using System.Linq;
     using System.Text;
     
-    using TempErLibrary;
     using HidLibrary;
     
     public class TemperClass
